@@ -1,0 +1,13 @@
+namespace ELVEZO.IntouchAPI.Client.Models
+{
+    /// <summary>
+    /// Messages Response Model
+    /// </summary>
+    public class MessagesResponse
+    {
+        /// <summary>
+        /// Returned message Ids
+        /// </summary>
+        public long[] message_ids { get; set; }
+    }
+}

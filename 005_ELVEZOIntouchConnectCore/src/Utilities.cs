@@ -1,0 +1,9 @@
+namespace ELVEZO.IntouchConnect.Core
+{
+    public class Utilities
+    {
+        public Utilities()
+        {
+        }
+    }
+}

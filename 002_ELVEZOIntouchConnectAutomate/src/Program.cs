@@ -80,7 +80,7 @@ namespace ELVEZO.IntouchConnect.Automate
                     // Write message to the log.
                     log.LogInfo(
                         string.Format("Sending files for profile '{0}'...", profile.Name),
-                        EventCode.ProcessingForProfile);
+                        EventCode.Application);
 
                     // Create profile service.
                     profileService = new SendProfileService(configService, log, profile.Name, versionText);
@@ -96,7 +96,7 @@ namespace ELVEZO.IntouchConnect.Automate
                     // Write message to the log.
                     log.LogInfo(
                         string.Format("Files sent for profile '{0}'.", profile.Name),
-                        EventCode.ProcessingForProfile);
+                        EventCode.Application);
                 }
 
                 // Perform "Receive" if allowed.
@@ -105,7 +105,7 @@ namespace ELVEZO.IntouchConnect.Automate
                     // Write message to the log.
                     log.LogInfo(
                         string.Format("Receiving files for profile '{0}'...", profile.Name),
-                        EventCode.ProcessingForProfile);
+                        EventCode.Application);
 
                     // Create profile service.
                     profileService = new ReceiveProfileService(configService, log, profile.Name, versionText);
@@ -121,7 +121,7 @@ namespace ELVEZO.IntouchConnect.Automate
                     // Write message to the log.
                     log.LogInfo(
                         string.Format("Files received for profile '{0}'.", profile.Name),
-                        EventCode.ProcessingForProfile);
+                        EventCode.Application);
                 }
             }
             catch (Exception ex)

@@ -37,7 +37,7 @@ namespace ELVEZO.IntouchConnect.UpdateCheck
                 Console.WriteLine(message);
                 MessageBox.Show(message, "InTouch Connect Update Check", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 if (logger != null)
-                    logger.LogError(message, EventCode.UPDATE_CHECK_FAILED);
+                    logger.LogError(message, EventCode.Application);
             }
         }
     }

@@ -92,7 +92,7 @@ namespace ELVEZO.IntouchConnect.UpdateCheck
                 }
                 catch (Exception ex)
                 {
-                    _loggerService.LogError(ex.Message, EventCode.UPDATE_CHECK_FAILED);
+                    _loggerService.LogError(ex.Message, EventCode.Application);
                 }
             }
         }

@@ -177,6 +177,7 @@ namespace ELVEZO.IntouchConnect.Core.Loggers
             // Event elements.
             settings.DtdProcessing = DtdProcessing.Parse;
             settings.ValidationType = ValidationType.None;
+            settings.XmlResolver = new XmlUrlResolver();
 
             return XDocument.Load(XmlReader.Create(Path.Combine(appLogPath, LOG_FILE), settings))
                                                 .Descendants("Event")
@@ -189,6 +190,7 @@ namespace ELVEZO.IntouchConnect.Core.Loggers
             XmlReaderSettings settings = new XmlReaderSettings();
             settings.DtdProcessing = DtdProcessing.Parse;
             settings.ValidationType = ValidationType.None;
+            settings.XmlResolver = new XmlUrlResolver();
 
             string logFilePath = Path.Combine(appLogPath, LOG_FILE);
             // Returns null when the file is absent. GetLogEntries checks for null before

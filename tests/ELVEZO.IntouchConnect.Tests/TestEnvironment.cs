@@ -1,0 +1,45 @@
+using ELVEZO.IntouchConnect.Core.Services;
+using System;
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ELVEZO.IntouchConnect.Tests
+{
+    /// <summary>
+    /// Points the app's special folder (ApplicationData, which is $XDG_CONFIG_HOME under Mono) at a
+    /// temporary folder, so settings and logs never reach the machine's shared one.
+    /// </summary>
+    internal static class TestEnvironment
+    {
+        public static readonly string Root = Path.Combine(Path.GetTempPath(), "itc-tests-" + Guid.NewGuid().ToString("N"));
+
+        static TestEnvironment()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Root);
+            Directory.CreateDirectory(Path.Combine(Root, "Contoso Software", "Intouch Connect"));
+        }
+
+        public static string NewFolder()
+        {
+            string path = Path.Combine(Root, Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        /// <summary>
+        /// The settings store of a folder, loaded: IntouchConnect.cfg and an API file naming
+        /// baseUrl. A second call on the same folder reads back what the first one saved.
+        /// </summary>
+        public static AppConfigService LoadConfigService(string folder, string baseUrl = "http://127.0.0.1:5080/api/")
+        {
+            string apiFile = Path.Combine(folder, "IntouchAPI.json");
+            if (!File.Exists(apiFile))
+                File.WriteAllText(apiFile, string.Format("{{\"BaseUrl\":[\"{0}\"],\"APIUrls\":[\"{0}v1/\"]}}", baseUrl));
+            var configService = new AppConfigService(apiFile, Path.Combine(folder, "IntouchConnect.cfg"));
+            configService.LoadSettings();
+            return configService;
+        }
+    }
+}

@@ -1,4 +1,6 @@
 using ELVEZO.IntouchConnect.Core;
+using System;
+using System.IO;
 using Xunit;
 
 namespace ELVEZO.IntouchConnect.Tests
@@ -41,6 +43,28 @@ namespace ELVEZO.IntouchConnect.Tests
             Assert.Contains("/p <profile name>", help);
             Assert.Contains(" /s ", help);
             Assert.Contains(" /r ", help);
+        }
+    
+        [Fact]
+        public void Automate_PrintsHelpOnBadArguments_AndNoProfileFoundWithoutAProfile()
+        {
+            TestEnvironment.NewAppFolder();
+            string automate = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ITCAutomate.exe");
+            var output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                AppDomain.CurrentDomain.ExecuteAssembly(automate, new[] { "/x" });
+                AppDomain.CurrentDomain.ExecuteAssembly(automate, new[] { "/s", "/p", "Nobody" });
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+
+            Assert.Contains("InTouch Connect, version 1.0.0", output.ToString());
+            Assert.Contains("No profile found. Please use InTouch Connect application to add a profile.", output.ToString());
         }
     }
 }

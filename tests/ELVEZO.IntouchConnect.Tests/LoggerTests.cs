@@ -14,6 +14,7 @@ namespace ELVEZO.IntouchConnect.Tests
         [Fact]
         public void FileLogger_ReadsBackNewestFirst_CutToPageSize_AndByType()
         {
+            TestEnvironment.NewAppFolder();
             var configService = TestEnvironment.LoadConfigService(TestEnvironment.NewFolder());
             configService.SetLogDestination(LogDestination.XmlFile);
             var logger = new Logger(configService);

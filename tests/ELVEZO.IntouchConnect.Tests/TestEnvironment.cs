@@ -17,8 +17,17 @@ namespace ELVEZO.IntouchConnect.Tests
 
         static TestEnvironment()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Root);
-            Directory.CreateDirectory(Path.Combine(Root, "Contoso Software", "Intouch Connect"));
+            NewAppFolder();
+        }
+
+        /// <summary>
+        /// Moves the app's special folder (and so the XML log) to a new, empty place.
+        /// </summary>
+        public static void NewAppFolder()
+        {
+            string root = NewFolder();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", root);
+            Directory.CreateDirectory(Path.Combine(root, "Contoso Software", "Intouch Connect"));
         }
 
         public static string NewFolder()

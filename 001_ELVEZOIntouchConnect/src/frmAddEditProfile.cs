@@ -146,12 +146,12 @@ namespace ELVEZO.IntouchConnect
 				_profile.Password = txtPassword.Text;
 				_profile.UnsentFolder = txtUnsentDir.Text;
 				_profile.SentFolder = txtSentDir.Text;
-				_profile.SendFileType = rbtnSendAll.Checked ? SendFileType.SendAll : SendFileType.SendMatching;
+				_profile.SendFileType = rbtnSendAll.Checked ? SendFileType.All : SendFileType.Custom;
 				// The mask is stored even with "Send all files" checked. The text survives
 				// switching modes and is shown again on the next load.
 				_profile.SendFileMask = txtFilePattern.Text;
 				_profile.ReceiveFolder = txtReceiveDir.Text;
-				_profile.ReceiveFileType = rbtnServerDefined.Checked ? ReceiveFileType.ServerDefined : ReceiveFileType.Always;
+				_profile.ReceiveFileType = rbtnServerDefined.Checked ? ReceiveFileType.ServerDefined : ReceiveFileType.Custom;
 				// The naming text is stored whatever receive mode is chosen, for the same reason
 				// as the file mask.
 				_profile.ReceiveFileNaming = txtFileNaming.Text;
@@ -180,7 +180,7 @@ namespace ELVEZO.IntouchConnect
 				// the input is not lost.
 				string msg = string.Format("Unable to save profile. More Info: {0}", ex.Message);
 				MessageBox.Show(this, msg, "Profiles", MessageBoxButtons.OK, MessageBoxIcon.Error);
-				_loggerService.LogError(msg, EventCode.ConfigurationApplicationUnableToStartup);
+				_loggerService.LogError(msg, EventCode.Application);
 			}
 		}
 
@@ -327,18 +327,18 @@ namespace ELVEZO.IntouchConnect
 				// Send
 				txtUnsentDir.Text = _profile.UnsentFolder;
 				txtSentDir.Text = _profile.SentFolder;
-				rbtnSendAll.Checked = (_profile.SendFileType == SendFileType.SendAll);
-				rbtnSendMatching.Checked = (_profile.SendFileType == SendFileType.SendMatching);
+				rbtnSendAll.Checked = (_profile.SendFileType == SendFileType.All);
+				rbtnSendMatching.Checked = (_profile.SendFileType == SendFileType.Custom);
 				// Setting Checked in code does not raise the Click handlers that toggle ReadOnly,
 				// so the read-only state is set here to match.
-				txtFilePattern.ReadOnly = (_profile.SendFileType != SendFileType.SendMatching);
+				txtFilePattern.ReadOnly = (_profile.SendFileType != SendFileType.Custom);
 				txtFilePattern.Text = _profile.SendFileMask;
 
 				// Receive
 				txtReceiveDir.Text = _profile.ReceiveFolder;
 				rbtnServerDefined.Checked = (_profile.ReceiveFileType == ReceiveFileType.ServerDefined);
-				rbtnAlways.Checked = (_profile.ReceiveFileType == ReceiveFileType.Always);
-				txtFileNaming.ReadOnly = (_profile.ReceiveFileType != ReceiveFileType.Always);
+				rbtnAlways.Checked = (_profile.ReceiveFileType == ReceiveFileType.Custom);
+				txtFileNaming.ReadOnly = (_profile.ReceiveFileType != ReceiveFileType.Custom);
 				txtFileNaming.Text = _profile.ReceiveFileNaming;
 				// The two radio buttons share a group, so exactly one reflects the stored flag.
 				rbtnFailTransfer.Checked = _profile.FailIfReceivedFileExists;
@@ -350,7 +350,7 @@ namespace ELVEZO.IntouchConnect
 				// filled fields.
 				string msg = string.Format("Unable to load profile information. More Info: {0}", ex.Message);
 				MessageBox.Show(this, msg, "Profiles", MessageBoxButtons.OK, MessageBoxIcon.Error);
-				_loggerService.LogError(msg, EventCode.ConfigurationApplicationUnableToStartup);
+				_loggerService.LogError(msg, EventCode.Application);
 			}
 		}
 
@@ -372,7 +372,7 @@ namespace ELVEZO.IntouchConnect
 
 		#region "Windows Form Designer generated code "
 		//Required by the Windows Form Designer
-		private IContainer components;
+		private System.ComponentModel.IContainer components;
 
 		//Form overrides dispose to clean up the component list.
 		protected override void Dispose(bool disposing)

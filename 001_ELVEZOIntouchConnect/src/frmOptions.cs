@@ -4,6 +4,7 @@ namespace ELVEZO.IntouchConnect
     using ELVEZO.IntouchConnect.Core.Interfaces;
     using ELVEZO.IntouchConnect.Core.Loggers;
     using ELVEZO.IntouchConnect.Core.Models;
+    using ELVEZO.IntouchConnect.UpdateCheck;
     using System;
     using System.ComponentModel;
     using System.Diagnostics;
@@ -251,7 +252,7 @@ namespace ELVEZO.IntouchConnect
                     MessageBox.Show(this, message, "Check New Version", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                     // Log the error
-                    this._loggerService.LogError(message, EventCode.ErrSoftwareUpdateFailedToExecute);
+                    this._loggerService.LogError(message, EventCode.Application);
 
                     // Finish event
                     return;
@@ -270,7 +271,7 @@ namespace ELVEZO.IntouchConnect
                     MessageBox.Show(this, message, "Check New Version", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                     // Log the error
-                    this._loggerService.LogError(message, EventCode.ErrSoftwareUpdateFailedToExecute);
+                    this._loggerService.LogError(message, EventCode.Application);
 
                     // Finish event
                     return;
@@ -308,7 +309,7 @@ namespace ELVEZO.IntouchConnect
                 this._globalSettings.LastCheckDate = checkDate;
                 // Its result is ignored, because failures already show their own message.
                 this.SaveSettings();
-                this._loggerService.LogInfo(string.Format("InTouch Connect latest version check done."), EventCode.InfoSoftwareUpdateProceeded);
+                this._loggerService.LogInfo(string.Format("InTouch Connect latest version check done."), EventCode.Application);
             }
             catch (Exception ex)
             {
@@ -319,7 +320,7 @@ namespace ELVEZO.IntouchConnect
                 MessageBox.Show(this, errorMessage, "Options", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 // Log the error
-                this._loggerService.LogError(errorMessage, EventCode.InfoSoftwareUpdateProceeded);
+                this._loggerService.LogError(errorMessage, EventCode.Application);
             }
         }
 
@@ -363,7 +364,7 @@ namespace ELVEZO.IntouchConnect
                         MessageBox.Show(this, message, "Options", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                         // Log the message
-                        this._loggerService.LogInfo(message, EventCode.InfoSoftwareUpdateProceeded);
+                        this._loggerService.LogInfo(message, EventCode.Application);
                     }
                     else
                     {
@@ -374,7 +375,7 @@ namespace ELVEZO.IntouchConnect
                         MessageBox.Show(this, message, "Options", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                         // Log the error
-                        this._loggerService.LogError(message, EventCode.InfoSoftwareUpdateProceeded);
+                        this._loggerService.LogError(message, EventCode.Application);
                     }
                 }
             }
@@ -387,7 +388,7 @@ namespace ELVEZO.IntouchConnect
                 MessageBox.Show(this, errorMessage, "Options", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 // Log the error
-                this._loggerService.LogError(errorMessage, EventCode.InfoSoftwareUpdateProceeded);
+                this._loggerService.LogError(errorMessage, EventCode.Application);
             }
         }
 
@@ -446,7 +447,7 @@ namespace ELVEZO.IntouchConnect
                 MessageBox.Show(this, errorMessage, "Trace Log", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 // Log error
-                this._loggerService.LogError(errorMessage, EventCode.InfoSoftwareUpdateProceeded);
+                this._loggerService.LogError(errorMessage, EventCode.Application);
             }
         }
 
@@ -515,11 +516,11 @@ namespace ELVEZO.IntouchConnect
             this.nudAttempts.Value = this._globalSettings.RequestRetryCount;
 
             // Proxy
-            this.rbtnNoProxy.Checked = this._globalSettings.Proxy == ELVEZO.IntouchConnect.Core.Proxy.NoProxy;
+            this.rbtnNoProxy.Checked = this._globalSettings.Proxy == ELVEZO.IntouchConnect.Core.Proxy.DontUse;
             // At most one of these three comparisons is true. If none is, the designer's default
             // leaves auto detect checked.
             this.rbtnAutoDetectProxy.Checked = this._globalSettings.Proxy == ELVEZO.IntouchConnect.Core.Proxy.AutoDetect;
-            this.rbtnCustomProxy.Checked = this._globalSettings.Proxy == ELVEZO.IntouchConnect.Core.Proxy.CustomSettings;
+            this.rbtnCustomProxy.Checked = this._globalSettings.Proxy == ELVEZO.IntouchConnect.Core.Proxy.Custom;
             this.txtCustomProxyAddress.Text = this._globalSettings.CustomProxyAddress;
             // The port is stored as an int and shown as text. Saving parses it back.
             this.txtCustomProxyPort.Text = this._globalSettings.CustomProxyPort.ToString();
@@ -528,11 +529,11 @@ namespace ELVEZO.IntouchConnect
             this.txtProxyDomain.Text = this._globalSettings.CustomProxyDomain;
             // Read-only state is set here directly as well. The CheckedChanged handler only fires
             // when Checked actually changes, and the designer starts these boxes read-only.
-            this.txtCustomProxyAddress.ReadOnly = !(this._globalSettings.Proxy == ELVEZO.IntouchConnect.Core.Proxy.CustomSettings);
-            this.txtCustomProxyPort.ReadOnly = !(this._globalSettings.Proxy == ELVEZO.IntouchConnect.Core.Proxy.CustomSettings);
-            this.txtProxyUsername.ReadOnly = !(this._globalSettings.Proxy == ELVEZO.IntouchConnect.Core.Proxy.CustomSettings);
-            this.txtProxyPassword.ReadOnly = !(this._globalSettings.Proxy == ELVEZO.IntouchConnect.Core.Proxy.CustomSettings);
-            this.txtProxyDomain.ReadOnly = !(this._globalSettings.Proxy == ELVEZO.IntouchConnect.Core.Proxy.CustomSettings);
+            this.txtCustomProxyAddress.ReadOnly = !(this._globalSettings.Proxy == ELVEZO.IntouchConnect.Core.Proxy.Custom);
+            this.txtCustomProxyPort.ReadOnly = !(this._globalSettings.Proxy == ELVEZO.IntouchConnect.Core.Proxy.Custom);
+            this.txtProxyUsername.ReadOnly = !(this._globalSettings.Proxy == ELVEZO.IntouchConnect.Core.Proxy.Custom);
+            this.txtProxyPassword.ReadOnly = !(this._globalSettings.Proxy == ELVEZO.IntouchConnect.Core.Proxy.Custom);
+            this.txtProxyDomain.ReadOnly = !(this._globalSettings.Proxy == ELVEZO.IntouchConnect.Core.Proxy.Custom);
 
             // Event Logging
             this.ckbInformation.Checked = this._globalSettings.LogInformation;
@@ -540,7 +541,7 @@ namespace ELVEZO.IntouchConnect
             this.ckbWarnings.Checked = this._globalSettings.LogWarnings;
             // If the destination matches neither value, the designer default keeps Windows Event
             // Log checked.
-            this.rbtnWindowsLog.Checked = this._globalSettings.LogDestination == LogDestination.WindowsEvent;
+            this.rbtnWindowsLog.Checked = this._globalSettings.LogDestination == LogDestination.WindowsEventLog;
             this.rbtnXmlFile.Checked = this._globalSettings.LogDestination == LogDestination.XmlFile;
             this.ckbTrace.Checked = this._globalSettings.TraceLog;
             // This mirrors ckbTrace_CheckedChanged for the same reason as the proxy fields: the
@@ -654,7 +655,7 @@ namespace ELVEZO.IntouchConnect
                 this._globalSettings.LogWarnings = this.ckbWarnings.Checked;
                 this._globalSettings.LogErrors = this.ckbErrors.Checked;
                 // Anything other than Windows Event Log being checked is saved as XML file.
-                this._globalSettings.LogDestination = this.rbtnWindowsLog.Checked ? LogDestination.WindowsEvent : LogDestination.XmlFile;
+                this._globalSettings.LogDestination = this.rbtnWindowsLog.Checked ? LogDestination.WindowsEventLog : LogDestination.XmlFile;
                 this._globalSettings.TraceLog = this.ckbTrace.Checked;
                 this._globalSettings.TraceLogFolder = this.txtTraceLocation.Text;
 
@@ -679,7 +680,7 @@ namespace ELVEZO.IntouchConnect
                 MessageBox.Show(this, message, "Options", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 // Log error
-                this._loggerService.LogError(message, EventCode.InfoSoftwareUpdateProceeded);
+                this._loggerService.LogError(message, EventCode.Application);
             }
 
             // Return false - Failed
@@ -700,15 +701,15 @@ namespace ELVEZO.IntouchConnect
             }
             else if (this.rbtnNoProxy.Checked)
             {
-                return Proxy.NoProxy;
+                return Proxy.DontUse;
             }
             else if (this.rbtnCustomProxy.Checked)
             {
-                return Proxy.CustomSettings;
+                return Proxy.Custom;
             }
 
             // None is returned only when no proxy radio button is checked.
-            return Proxy.None;
+            return Proxy.Unknown;
         }
 
         /// <summary>

@@ -69,36 +69,12 @@ namespace ELVEZO.IntouchConnect
 
 		private void btnDelete_Click(object sender, EventArgs e)
 		{
-			string name = GetSelectedName();
-			try
-			{
-				if (name != null)
-				{
-					_configService.DeleteProfile(name);
-					LoadProfiles();
-				}
-			}
-			catch (Exception ex)
-			{
-				ShowError("Unable to delete profile", ex);
-			}
+			ChangeSelectedProfile(_configService.DeleteProfile, "Unable to delete profile");
 		}
 
 		private void btnSetDefault_Click(object sender, EventArgs e)
 		{
-			string name = GetSelectedName();
-			try
-			{
-				if (name != null)
-				{
-					_configService.SetDefaultProfile(name);
-					LoadProfiles();
-				}
-			}
-			catch (Exception ex)
-			{
-				ShowError("Unable to set the default profile", ex);
-			}
+			ChangeSelectedProfile(_configService.SetDefaultProfile, "Unable to set the default profile");
 		}
 		#endregion
 
@@ -108,11 +84,29 @@ namespace ELVEZO.IntouchConnect
 			return lvProfiles.SelectedItems.Count > 0 ? (string)lvProfiles.SelectedItems[0].Tag : null;
 		}
 
-		private void ShowError(string message, Exception ex)
+		/// <summary>
+		/// Applies change to the selected profile, if any, and reloads the list. A failure is
+		/// shown and logged.
+		/// </summary>
+		private void ChangeSelectedProfile(Action<string> change, string failure)
 		{
-			string msg = string.Format("{0}. More Info: {1}", message, ex.Message);
-			MessageBox.Show(this, msg, "Profiles", MessageBoxButtons.OK, MessageBoxIcon.Error);
-			_loggerService.LogError(msg, EventCode.Application);
+			string name = GetSelectedName();
+			if (name == null)
+			{
+				return;
+			}
+
+			try
+			{
+				change(name);
+				LoadProfiles();
+			}
+			catch (Exception ex)
+			{
+				string msg = string.Format("{0}. More Info: {1}", failure, ex.Message);
+				MessageBox.Show(this, msg, "Profiles", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				_loggerService.LogError(msg, EventCode.Application);
+			}
 		}
 		#endregion
 

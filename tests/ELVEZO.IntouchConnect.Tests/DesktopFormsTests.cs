@@ -16,12 +16,13 @@ namespace ELVEZO.IntouchConnect.Tests
     public class DesktopFormsTests : IDisposable
     {
         private readonly string _settingsFolder = TestEnvironment.NewFolder();
+        private readonly AppConfigService _configService;
         private readonly frmMain _main;
 
         public DesktopFormsTests()
         {
-            var configService = TestEnvironment.LoadConfigService(_settingsFolder);
-            _main = new frmMain(configService, new AutoUpdateService(), new Logger(configService));
+            _configService = TestEnvironment.LoadConfigService(_settingsFolder);
+            _main = new frmMain(_configService, new AutoUpdateService(), new Logger(_configService));
             _main.Show();
         }
 
@@ -89,6 +90,26 @@ namespace ELVEZO.IntouchConnect.Tests
             Assert.Equal(id, reloaded.GetProfile("Edit me").ID);
             Assert.Equal("after", reloaded.GetProfile("Edit me").Username);
             Assert.Equal("after", ProfilesList().Items[0].SubItems[1].Text);
+        }
+
+        [Fact]
+        public void SetDefaultAndDelete_ChangeTheSelectedProfile()
+        {
+            foreach (string name in new[] { "One", "Two" })
+                _configService.AddProfile(new ProfileSetting { ID = name, Name = name });
+            ((frmProfiles)_main.Controls.Find("frmProfiles", true)[0]).LoadProfiles();
+
+            ProfilesList().Items[1].Selected = true;
+            Find<Button>("frmProfiles", "btnSetDefault").PerformClick();
+            ProfilesList().Items[0].Selected = true;
+            Find<Button>("frmProfiles", "btnDelete").PerformClick();
+
+            var reloaded = TestEnvironment.LoadConfigService(_settingsFolder);
+            Assert.Equal("Two", reloaded.GetDefaultProfile().Name);
+            Assert.Null(reloaded.GetProfile("One"));
+            ListViewItem listed = ProfilesList().Items[0];
+            Assert.Equal(new[] { "Two", "Yes" }, new[] { listed.Text, listed.SubItems[2].Text });
+            Assert.Single(ProfilesList().Items);
         }
 
         [Fact]

@@ -74,6 +74,16 @@ namespace ELVEZO.IntouchConnect.Tests
         }
 
         [Fact]
+        public void GetLoggerService_PicksTheLoggerOfTheDestination()
+        {
+            var configService = TestEnvironment.LoadConfigService(TestEnvironment.NewFolder());
+            Assert.IsType<EventLogger>(FactoryConfig.GetLoggerService(configService));
+
+            configService.SetLogDestination(LogDestination.XmlFile);
+            Assert.IsType<FileLogger>(FactoryConfig.GetLoggerService(configService));
+        }
+
+        [Fact]
         public void LogTrace_WritesOnlyWhenOn_AndNeedsAnExistingFolder()
         {
             var configService = TestEnvironment.LoadConfigService(TestEnvironment.NewFolder());

@@ -75,19 +75,6 @@ namespace ELVEZO.IntouchConnect.Tests
             return Folder(Path.Combine("server", "demo", "inbox", docType));
         }
 
-        private string Script(string marker)
-        {
-            string script = Path.Combine(_root, marker + ".sh");
-            File.WriteAllText(script, string.Format("#!/bin/sh\necho ran > '{0}'\n", Path.Combine(_root, marker)));
-            Process("chmod", "+x " + script);
-            return script;
-        }
-
-        private static void Process(string program, string arguments)
-        {
-            System.Diagnostics.Process.Start(program, arguments).WaitForExit();
-        }
-
         private void Receive()
         {
             new ReceiveProfileService(_configService, _logger, "Demo", "1.0.0").Process();
@@ -102,8 +89,8 @@ namespace ELVEZO.IntouchConnect.Tests
             _profile.SendFileType = SendFileType.Custom;
             _profile.SendFileMask = "*.txt";
             _profile.OutboundPreProcess = _profile.OutboundPostProcess = true;
-            _profile.OutboundPreProcessDirectory = Script("pre");
-            _profile.OutboundPostProcessDirectory = Script("post");
+            _profile.OutboundPreProcessDirectory = TestEnvironment.MarkerScript(_root, "pre");
+            _profile.OutboundPostProcessDirectory = TestEnvironment.MarkerScript(_root, "post");
             _configService.UpdateProfile(_profile);
 
             var send = new SendProfileService(_configService, _logger, "Demo", "1.0.0");

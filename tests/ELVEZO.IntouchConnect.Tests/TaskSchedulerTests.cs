@@ -4,7 +4,6 @@ using ELVEZO.IntouchConnect.Core.Interfaces;
 using ELVEZO.IntouchConnect.Core.Loggers;
 using ELVEZO.IntouchConnect.Core.Models;
 using System;
-using System.Diagnostics;
 using System.IO;
 using Xunit;
 
@@ -23,9 +22,7 @@ namespace ELVEZO.IntouchConnect.Tests
         {
             var scheduler = Resolve();
             string folder = TestEnvironment.NewFolder();
-            string script = Path.Combine(folder, "task.sh");
-            File.WriteAllText(script, string.Format("#!/bin/sh\necho ran > '{0}'\n", Path.Combine(folder, "ran")));
-            Process.Start("chmod", "+x " + script).WaitForExit();
+            string script = TestEnvironment.MarkerScript(folder, "ran");
             string name = "ITC " + Guid.NewGuid().ToString("N");
             DateTime start = DateTime.Today.AddDays(-1).AddHours(6);
 

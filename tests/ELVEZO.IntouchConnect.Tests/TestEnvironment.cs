@@ -38,6 +38,17 @@ namespace ELVEZO.IntouchConnect.Tests
         }
 
         /// <summary>
+        /// An executable shell script in folder that writes the file marker beside it when run.
+        /// </summary>
+        public static string MarkerScript(string folder, string marker)
+        {
+            string script = Path.Combine(folder, marker + ".sh");
+            File.WriteAllText(script, string.Format("#!/bin/sh\necho ran > '{0}'\n", Path.Combine(folder, marker)));
+            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+            return script;
+        }
+
+        /// <summary>
         /// The settings store of a folder, loaded: IntouchConnect.cfg and an API file naming
         /// baseUrl. A second call on the same folder reads back what the first one saved.
         /// </summary>

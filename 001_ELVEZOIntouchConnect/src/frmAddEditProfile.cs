@@ -205,6 +205,7 @@ namespace ELVEZO.IntouchConnect
 		private void btnSidebarNav_Click(object sender, EventArgs e)
 		{
 			Button targetButton = (Button)sender;
+			_selectedSidebarOption = targetButton;
 			SelectSidebarOption(targetButton);
 
 			// These strings must match the designer names of the sidebar buttons. A renamed button
@@ -288,14 +289,16 @@ namespace ELVEZO.IntouchConnect
 		/// </summary>
 		private void SetFolder(TextBox targetTextBox)
 		{
-			FolderBrowserDialog frm = new FolderBrowserDialog();
-			frm.ShowNewFolderButton = false;
-			frm.Description = "Specify the target directory";
-			frm.SelectedPath = Environment.SpecialFolder.Desktop.ToString();
-
-			if (frm.ShowDialog() == DialogResult.OK)
+			using (FolderBrowserDialog frm = new FolderBrowserDialog())
 			{
-				targetTextBox.Text = frm.SelectedPath;
+				frm.ShowNewFolderButton = false;
+				frm.Description = "Specify the target directory";
+				frm.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+
+				if (frm.ShowDialog() == DialogResult.OK)
+				{
+					targetTextBox.Text = frm.SelectedPath;
+				}
 			}
 		}
 

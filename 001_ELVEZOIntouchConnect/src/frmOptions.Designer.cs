@@ -177,7 +177,7 @@ namespace ELVEZO.IntouchConnect
             //
             this.txtProxyPassword.Font = new System.Drawing.Font("Segoe UI", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.txtProxyPassword.Location = new System.Drawing.Point(268, 304);
-            this.txtProxyPassword.Multiline = true;
+            this.txtProxyPassword.Multiline = false;
             this.txtProxyPassword.Name = "txtProxyPassword";
             this.txtProxyPassword.PasswordChar = '*';
             this.txtProxyPassword.ReadOnly = true;

@@ -152,6 +152,7 @@ namespace ELVEZO.IntouchConnect
             Button senderButton = (Button)sender;
 
             // Select sidebar option
+            this._selectedSidebarOption = senderButton;
             this.SelectSidebarOption(senderButton);
 
             // Set view
@@ -211,21 +212,22 @@ namespace ELVEZO.IntouchConnect
         private void btnBrowseTrace_Click(object sender, EventArgs e)
         {
             // Create folder browser
-            FolderBrowserDialog folderBrowser = new FolderBrowserDialog();
-
-            // Set the folder browser dialog properties
-            // Note:- Hide the make new folder button
-            folderBrowser.ShowNewFolderButton = false;
-            // The new-folder button is hidden, so only an existing folder can be picked. Save
-            // validation checks Directory.Exists in any case.
-            folderBrowser.Description = "Specify the target directory";
-            folderBrowser.SelectedPath = Environment.SpecialFolder.Desktop.ToString();
-
-            // Check for the result of the folder browser
-            if (folderBrowser.ShowDialog() == DialogResult.OK)
+            using (FolderBrowserDialog folderBrowser = new FolderBrowserDialog())
             {
-                // Set the selected folder
-                this.txtTraceLocation.Text = folderBrowser.SelectedPath;
+                // Set the folder browser dialog properties
+                // Note:- Hide the make new folder button
+                folderBrowser.ShowNewFolderButton = false;
+                // The new-folder button is hidden, so only an existing folder can be picked. Save
+                // validation checks Directory.Exists in any case.
+                folderBrowser.Description = "Specify the target directory";
+                folderBrowser.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+
+                // Check for the result of the folder browser
+                if (folderBrowser.ShowDialog() == DialogResult.OK)
+                {
+                    // Set the selected folder
+                    this.txtTraceLocation.Text = folderBrowser.SelectedPath;
+                }
             }
         }
 
@@ -332,63 +334,65 @@ namespace ELVEZO.IntouchConnect
         private void btnDownload_Click(object sender, EventArgs e)
         {
             // Ask to save the exe file
-            SaveFileDialog saveDialog = new SaveFileDialog();
-            // The setup name takes the latest version, e.g. "InTouchConnect-Setup-4.1.0.exe" for
-            // version 4.1.0.
-            saveDialog.FileName = string.Format(this.ITC_APP_SETUP_NAME, this._latestVersion);
-            // Cancelling the dialog ends the handler before any download is attempted.
-            if (saveDialog.ShowDialog() != DialogResult.OK)
+            using (SaveFileDialog saveDialog = new SaveFileDialog())
             {
-                // Finish the event
-                return;
-            }
-
-            // Catch errors
-            try
-            {
-                // Get update URL from the assembly attribute
-                string serverFileUrl = this.GetUpdateUrl();
-                // The download source is the same update URL used for the version check.
-                string clientFileDest = saveDialog.FileName;
-
-                // Check download URL and destination are valid
-                if (!string.IsNullOrWhiteSpace(serverFileUrl) && !string.IsNullOrWhiteSpace(clientFileDest))
+                // The setup name takes the latest version, e.g. "InTouchConnect-Setup-4.1.0.exe" for
+                // version 4.1.0.
+                saveDialog.FileName = string.Format(this.ITC_APP_SETUP_NAME, this._latestVersion);
+                // Cancelling the dialog ends the handler before any download is attempted.
+                if (saveDialog.ShowDialog() != DialogResult.OK)
                 {
-                    // Download the latest version
-                    if (this._autoUpdateService.DownloadLatestVersion(serverFileUrl, clientFileDest))
+                    // Finish the event
+                    return;
+                }
+
+                // Catch errors
+                try
+                {
+                    // Get update URL from the assembly attribute
+                    string serverFileUrl = this.GetUpdateUrl();
+                    // The download source is the same update URL used for the version check.
+                    string clientFileDest = saveDialog.FileName;
+
+                    // Check download URL and destination are valid
+                    if (!string.IsNullOrWhiteSpace(serverFileUrl) && !string.IsNullOrWhiteSpace(clientFileDest))
                     {
-                        // Denote the message
-                        string message = string.Format("InTouch Connect version {0} successfully downloaded to '{1}'. \nUninstall the current version before installing the new version.", this._latestVersion, clientFileDest);
+                        // Download the latest version
+                        if (this._autoUpdateService.DownloadLatestVersion(serverFileUrl, clientFileDest))
+                        {
+                            // Denote the message
+                            string message = string.Format("InTouch Connect version {0} successfully downloaded to '{1}'. \nUninstall the current version before installing the new version.", this._latestVersion, clientFileDest);
 
-                        // Show dialog with info
-                        MessageBox.Show(this, message, "Options", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            // Show dialog with info
+                            MessageBox.Show(this, message, "Options", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                        // Log the message
-                        this._loggerService.LogInfo(message, EventCode.Application);
-                    }
-                    else
-                    {
-                        // Denote the message
-                        string message = string.Format("Unable to downloaded the new version {0}.", this._latestVersion);
+                            // Log the message
+                            this._loggerService.LogInfo(message, EventCode.Application);
+                        }
+                        else
+                        {
+                            // Denote the message
+                            string message = string.Format("Unable to downloaded the new version {0}.", this._latestVersion);
 
-                        // Show dialog with warning
-                        MessageBox.Show(this, message, "Options", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            // Show dialog with warning
+                            MessageBox.Show(this, message, "Options", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-                        // Log the error
-                        this._loggerService.LogError(message, EventCode.Application);
+                            // Log the error
+                            this._loggerService.LogError(message, EventCode.Application);
+                        }
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                // Denote the message
-                string errorMessage = string.Format("Unable to download the new version {0}. Reason: {1}", this._latestVersion, ex.Message);
-                // Exceptions from the download service end up here. A false return is handled
-                // above with its own message.
-                MessageBox.Show(this, errorMessage, "Options", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                catch (Exception ex)
+                {
+                    // Denote the message
+                    string errorMessage = string.Format("Unable to download the new version {0}. Reason: {1}", this._latestVersion, ex.Message);
+                    // Exceptions from the download service end up here. A false return is handled
+                    // above with its own message.
+                    MessageBox.Show(this, errorMessage, "Options", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-                // Log the error
-                this._loggerService.LogError(errorMessage, EventCode.Application);
+                    // Log the error
+                    this._loggerService.LogError(errorMessage, EventCode.Application);
+                }
             }
         }
 

@@ -119,6 +119,8 @@ namespace ELVEZO.IntouchConnect.Tests
             Find<RadioButton>("frmOptions", "rbtnCustomProxy").Checked = true;
             Find<TextBox>("frmOptions", "txtCustomProxyAddress").Text = "proxy.local";
             Find<TextBox>("frmOptions", "txtCustomProxyPort").Text = "3128";
+            // PasswordChar masks only a single-line box.
+            Assert.False(Find<TextBox>("frmOptions", "txtProxyPassword").Multiline);
             Find<RadioButton>("frmOptions", "rbtnXmlFile").Checked = true;
 
             // Save's success message is modal, so the save itself is called.

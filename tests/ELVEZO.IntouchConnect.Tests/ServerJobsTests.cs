@@ -10,6 +10,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using Xunit;
 
 namespace ELVEZO.IntouchConnect.Tests
@@ -189,6 +191,52 @@ namespace ELVEZO.IntouchConnect.Tests
 
             Assert.True(messages.Upload(token, "a text message", false, 10000, 1).message_id > 0);
             Assert.Throws<Exception>(() => messages.GetContent("not-a-token", next));
+        }
+
+        /// <summary>
+        /// A server on a free port that answers its requests in turn with the given status and
+        /// body; a status of 0 answers nothing for 1.2 s, then drops the connection.
+        /// </summary>
+        private static string ServerAnswering(params object[] statusAndBody)
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string url = string.Format("http://127.0.0.1:{0}/", ((IPEndPoint)free.LocalEndpoint).Port);
+            free.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            new Thread(() =>
+            {
+                for (int i = 0; i < statusAndBody.Length; i += 2)
+                {
+                    HttpListenerResponse response = listener.GetContext().Response;
+                    if ((int)statusAndBody[i] == 0)
+                    {
+                        Thread.Sleep(1200);
+                        response.Abort();
+                        continue;
+                    }
+                    byte[] body = Encoding.UTF8.GetBytes((string)statusAndBody[i + 1]);
+                    response.StatusCode = (int)statusAndBody[i];
+                    response.OutputStream.Write(body, 0, body.Length);
+                    response.Close();
+                }
+                listener.Close();
+            }) { IsBackground = true }.Start();
+            return url;
+        }
+
+        [Fact]
+        public void ApiClient_RetriesAFailedMarkAsReadAndUpload_UpToTheNumberOfAttempts()
+        {
+            string url = ServerAnswering(503, "", 200, "{\"success\":true}", 0, "", 201, "{\"message_id\":7}", 0, "", 0, "");
+            ApiHelper.Initialize(url, url);
+            var messages = new MessageRepository();
+
+            Assert.True(messages.MarkAsRead("token", 1, 10000, 2).success);
+            Assert.Equal(7, messages.Upload("token", "a text message", false, 1000, 2).message_id);
+            Assert.Throws<Exception>(() => messages.Upload("token", "a text message", false, 1000, 2));
         }
 
         [Fact]

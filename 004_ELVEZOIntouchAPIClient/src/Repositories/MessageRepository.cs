@@ -189,6 +189,11 @@ namespace ELVEZO.IntouchAPI.Client.Repositories
 
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
+                    if (request.Attempts < numberOfAttempts)
+                    {
+                        continue;
+                    }
+
                     if (!string.IsNullOrEmpty(response.ErrorMessage))
                     {
                         throw new Exception(response.ErrorMessage);
@@ -253,10 +258,10 @@ namespace ELVEZO.IntouchAPI.Client.Repositories
                     if (response.StatusCode == HttpStatusCode.BadRequest || response.StatusCode == HttpStatusCode.Forbidden)
                     {
                         var errorResponse = JsonConvert.DeserializeObject<MessageContentResponse>(response.Content);
-                        throw new Exception(errorResponse.content);
+                        throw new Exception(errorResponse?.content ?? response.Content);
                     }
 
-                    if (!string.IsNullOrEmpty(response.ErrorMessage))
+                    if (!string.IsNullOrEmpty(response.ErrorMessage) && request.Attempts >= numberOfAttempts)
                     {
                         throw new Exception(response.ErrorMessage);
                     }

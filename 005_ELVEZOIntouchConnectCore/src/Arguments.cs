@@ -47,7 +47,7 @@ namespace ELVEZO.IntouchConnect.Core
                 if (arg.Equals("/r")) { IsReceiveAllowed = true; continue; }
 
                 if (arg.Equals("/p")) { previousArgument = "/p"; continue; }
-                if (previousArgument != null && previousArgument.Equals("/p")) ProfileName = arg;
+                if (previousArgument != null && previousArgument.Equals("/p")) { ProfileName = arg; previousArgument = null; }
             }
         }
 

@@ -30,6 +30,8 @@ namespace ELVEZO.IntouchConnect.Tests
             Assert.Equal("info " + marker, latest[0].Message);
             Assert.Equal("Inbound", latest[0].EventCategory);
             Assert.Equal("error " + marker, logger.GetLogEntries(EventType.All, 2)[1].Message);
+            Assert.Equal(2, logger.GetLogEntries(EventType.All, 0).Count);
+            Assert.Equal("info " + marker, logger.GetLogEntry(EventType.All).Message);
 
             var error = logger.GetLogEntry(EventType.Error);
             Assert.Equal("error " + marker, error.Message);

@@ -111,6 +111,14 @@ namespace ELVEZO.IntouchConnect.Tests
             send.Process();
             Assert.Equal(2, Directory.GetFiles(outbox).Length);
             Assert.Equal(new[] { Path.Combine(_profile.UnsentFolder, "empty.txt") }, Directory.GetFiles(_profile.UnsentFolder));
+
+            // A pre-processor that makes the only file to send runs before the folder is read.
+            _profile.SendFileType = SendFileType.Custom;
+            _profile.SendFileMask = "*.csv";
+            _profile.OutboundPreProcessDirectory = TestEnvironment.MarkerScript(_profile.UnsentFolder, "made.csv");
+            _configService.UpdateProfile(_profile);
+            send.Process();
+            Assert.Equal(3, Directory.GetFiles(outbox).Length);
         }
 
         [Fact]
@@ -127,6 +135,14 @@ namespace ELVEZO.IntouchConnect.Tests
             Directory.CreateDirectory(_profile.ReceiveFolder);
             Receive();
             Assert.Empty(Directory.GetFiles(_profile.ReceiveFolder));
+
+            // A message whose file can't be written stays unread for the next run.
+            File.WriteAllText(Path.Combine(Inbox(), "clash.txt"), "clash");
+            Directory.CreateDirectory(Path.Combine(_profile.ReceiveFolder, "clash.txt"));
+            Receive();
+            Directory.Delete(Path.Combine(_profile.ReceiveFolder, "clash.txt"));
+            Receive();
+            Assert.Equal("clash", File.ReadAllText(Path.Combine(_profile.ReceiveFolder, "clash.txt")));
         }
 
         [Fact]
@@ -167,6 +183,7 @@ namespace ELVEZO.IntouchConnect.Tests
             _profile.Password = "wrong";
             _configService.UpdateProfile(_profile);
             Assert.False(diagnostics.RunDiagnostics(_configService.GetProfileAsXML("Demo", "1.0.0")));
+            Assert.False(new ProfileDiagnostics(_configService, _logger, "Missing", "1.0.0").RunDiagnostics(new byte[1]));
         }
 
         [Fact]

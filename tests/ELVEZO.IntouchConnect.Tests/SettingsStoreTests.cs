@@ -2,6 +2,7 @@ using ELVEZO.IntouchConnect.Core;
 using ELVEZO.IntouchConnect.Core.Models;
 using System;
 using System.Text;
+using System.Xml.Linq;
 using Xunit;
 
 namespace ELVEZO.IntouchConnect.Tests
@@ -27,11 +28,15 @@ namespace ELVEZO.IntouchConnect.Tests
             configService.SetDefaultProfile("Second");
             configService.DeleteProfile("Third");
             configService.UpdateCustomFileNo(42);
+            ProfileSetting edited = NewProfile("First");
+            edited.Username = "edited-user";
+            configService.UpdateProfile(edited);
 
             var reloaded = TestEnvironment.LoadConfigService(folder);
             Assert.Equal(new[] { "First", "Second" }, reloaded.GetProfiles().ConvertAll(x => x.Name));
             Assert.Equal("Second", reloaded.GetDefaultProfile().Name);
             Assert.False(reloaded.GetProfile("First").IsDefault);
+            Assert.Equal("edited-user", reloaded.GetProfile("First").Username);
             Assert.Null(reloaded.GetProfile("Third"));
             Assert.Equal(42, reloaded.GetGlobalSetting().CustomFileNo);
         }
@@ -58,7 +63,7 @@ namespace ELVEZO.IntouchConnect.Tests
 
             string xml = Encoding.ASCII.GetString(configService.GetProfileAsXML("Diag", "1.0.0"));
 
-            Assert.Contains("Sender=\"Diag-user\"", xml);
+            Assert.Equal("Diag-user", XDocument.Parse(xml).Root.Attribute("Sender").Value);
             Assert.Contains("<ProxySettings>Custom</ProxySettings>", xml);
             Assert.Contains("<ProxyPass>- Masked -</ProxyPass>", xml);
             Assert.DoesNotContain("proxy-secret", xml);

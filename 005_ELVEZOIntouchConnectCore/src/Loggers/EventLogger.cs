@@ -60,8 +60,8 @@ namespace ELVEZO.IntouchConnect.Core.Loggers
                 Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 
                 using (EventLogSession eventLogSession = new EventLogSession())
+                using (EventLogReader eventLogReader = new EventLogReader(GetEventLogQuery(eventType, eventLogSession)))
                 {
-                    EventLogReader eventLogReader = new EventLogReader(GetEventLogQuery(eventType, eventLogSession));
                     // The query runs in reverse direction, so the first record read is the newest.
                     EventRecord eventdetail = eventLogReader.ReadEvent();
                     if (eventdetail != null)
@@ -98,8 +98,8 @@ namespace ELVEZO.IntouchConnect.Core.Loggers
                 Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 
                 using (EventLogSession eventLogSession = new EventLogSession())
+                using (EventLogReader eventLogReader = new EventLogReader(GetEventLogQuery(eventType, eventLogSession)))
                 {
-                    EventLogReader eventLogReader = new EventLogReader(GetEventLogQuery(eventType, eventLogSession));
                     EventRecord eventdetail = eventLogReader.ReadEvent();
                     // Stops after pageSize records. A pageSize of 0 or less never equals the
                     // count, so the whole log is read.

@@ -58,8 +58,10 @@ namespace ELVEZO.IntouchConnect.Core.Loggers
 
             // The query is already ordered newest first, so the first match is the latest entry of
             // this type.
-            XElement element = GetXmlQuery(appLogPath, "Type", eventType.ToString())
-                                        .FirstOrDefault();
+            XElement element = (eventType == EventType.All ?
+                                        GetXmlQuery(appLogPath) :
+                                        GetXmlQuery(appLogPath, "Type", eventType.ToString()))
+                                        ?.FirstOrDefault();
             if (element != null) return ToLogEntry(element);
 
             return null;
@@ -74,16 +76,15 @@ namespace ELVEZO.IntouchConnect.Core.Loggers
 
             List<LogEntry> logEntries = new List<LogEntry>();
 
-            // All skips the Type filter. The filtered overload does not check that the log file
-            // exists, so a folder without Log.xml throws there.
+            // All skips the Type filter. Both queries return null when Log.xml is absent.
             IEnumerable<XElement> elements = eventType == EventType.All ?
                                                             GetXmlQuery(appLogPath) :
                                                             GetXmlQuery(appLogPath, "Type", eventType.ToString());
             if (elements != null && elements.Count() > 0)
             {
                 // Take applies after the newest-first sort. For example, a pageSize of 10 on 25
-                // events returns the 10 most recent.
-                elements = elements.Take(pageSize);
+                // events returns the 10 most recent. A pageSize of 0 or less returns them all.
+                if (pageSize > 0) elements = elements.Take(pageSize);
                 foreach (XElement element in elements)
                 {
                     if (element != null) logEntries.Add(ToLogEntry(element));
@@ -179,10 +180,16 @@ namespace ELVEZO.IntouchConnect.Core.Loggers
             settings.ValidationType = ValidationType.None;
             settings.XmlResolver = new XmlUrlResolver();
 
-            return XDocument.Load(XmlReader.Create(Path.Combine(appLogPath, LOG_FILE), settings))
+            string logFilePath = Path.Combine(appLogPath, LOG_FILE);
+            if (!File.Exists(logFilePath)) return null;
+
+            using (XmlReader reader = XmlReader.Create(logFilePath, settings))
+            {
+                return XDocument.Load(reader)
                                                 .Descendants("Event")
                                                 .Where(x => x.Element(key) != null && x.Element(key).Value == value)
                                                 .OrderByDescending(x => DateTime.Parse(x.Element("Time").Value));
+            }
         }
 
         private IEnumerable<XElement> GetXmlQuery(string appLogPath)
@@ -197,9 +204,12 @@ namespace ELVEZO.IntouchConnect.Core.Loggers
             // enumerating.
             if (!File.Exists(logFilePath)) return null;
 
-            return XDocument.Load(XmlReader.Create(logFilePath, settings))
+            using (XmlReader reader = XmlReader.Create(logFilePath, settings))
+            {
+                return XDocument.Load(reader)
                                                 .Descendants("Event")
                                                 .OrderByDescending(x => DateTime.Parse(x.Element("Time").Value));
+            }
         }
 
         private LogEntry ToLogEntry(XElement element)

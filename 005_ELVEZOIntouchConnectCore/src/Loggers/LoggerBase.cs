@@ -47,9 +47,9 @@ namespace ELVEZO.IntouchConnect.Core.Loggers
         public string GetEventCategory(int eventId)
         {
             EventCode eventCode;
-            // Enum.TryParse also succeeds for numbers that are not defined; the result is then the
-            // number itself as text.
-            return Enum.TryParse<EventCode>(eventId.ToString(), out eventCode) ? eventCode.ToString() : string.Empty;
+            // Enum.TryParse also succeeds for numbers that are not defined, so those are checked
+            // with IsDefined.
+            return Enum.TryParse<EventCode>(eventId.ToString(), out eventCode) && Enum.IsDefined(typeof(EventCode), eventCode) ? eventCode.ToString() : string.Empty;
         }
     }
 }

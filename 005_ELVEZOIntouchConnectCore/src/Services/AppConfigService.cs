@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Security;
 using System.Text;
 
 namespace ELVEZO.IntouchConnect.Core.Services
@@ -220,9 +221,12 @@ namespace ELVEZO.IntouchConnect.Core.Services
                 throw new ArgumentNullException("profile.Name", "Invalid profile name.");
             }
 
-            // The profile is not written back into the list. Persisting works only when the caller
-            // changed the same instance held in the list.
+            // The profile found by name is replaced by the one passed in.
             var currProfile = GetProfile(profile.Name);
+            if (currProfile != null)
+            {
+                _appSetting.Profiles[_appSetting.Profiles.IndexOf(currProfile)] = profile;
+            }
 
             UpdateAppSetting();
         }
@@ -309,7 +313,7 @@ namespace ELVEZO.IntouchConnect.Core.Services
 
         /// <summary>
         /// Returns null when the profile or global settings are missing. The proxy password is
-        /// always masked, but the other values are written without XML escaping.
+        /// always masked, and the text values are XML-escaped.
         /// </summary>
         public byte[] GetProfileAsXML(string name, string version)
         {
@@ -327,7 +331,7 @@ namespace ELVEZO.IntouchConnect.Core.Services
             }
 
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine(string.Format("<Diagnostics> Sender=\"{0}\" Receiver=\"System\" Version=\"{1}\" Sent=\"{2}\"", profileSettings.Username, version, DateTime.Now.ToString("g")));
+            sb.AppendLine(string.Format("<Diagnostics Sender=\"{0}\" Receiver=\"System\" Version=\"{1}\" Sent=\"{2}\">", SecurityElement.Escape(profileSettings.Username), version, DateTime.Now.ToString("g")));
             sb.AppendLine("<XMLPropertyBag>");
             sb.AppendLine("<Operations>");
             sb.AppendLine("<Configuration>");
@@ -337,14 +341,14 @@ namespace ELVEZO.IntouchConnect.Core.Services
             sb.AppendLine("</Configuration>");
             sb.AppendLine("<Pipeline>");
             sb.AppendLine(string.Format("<ProxySettings>{0}</ProxySettings>", globalSettings.Proxy.ToString()));
-            sb.AppendLine(string.Format("<ProxyAddress>{0}</ProxyAddress>", globalSettings.CustomProxyAddress));
+            sb.AppendLine(string.Format("<ProxyAddress>{0}</ProxyAddress>", SecurityElement.Escape(globalSettings.CustomProxyAddress)));
             sb.AppendLine(string.Format("<ProxyPort>{0}</ProxyPort>", globalSettings.CustomProxyPort));
-            sb.AppendLine(string.Format("<ProxyUser>{0}</ProxyUser>", globalSettings.CustomProxyUsername));
+            sb.AppendLine(string.Format("<ProxyUser>{0}</ProxyUser>", SecurityElement.Escape(globalSettings.CustomProxyUsername)));
             sb.AppendLine(string.Format("<ProxyPass>{0}</ProxyPass>", "- Masked -"));
-            sb.AppendLine(string.Format("<ProxyDomain>{0}</ProxyDomain>", globalSettings.CustomProxyDomain));
+            sb.AppendLine(string.Format("<ProxyDomain>{0}</ProxyDomain>", SecurityElement.Escape(globalSettings.CustomProxyDomain)));
             sb.AppendLine(string.Format("<Timeout>{0}</Timeout>", globalSettings.RequestTimeout));
             sb.AppendLine(string.Format("<Retries>{0}</Retries>", globalSettings.RequestRetryCount));
-            sb.AppendLine(string.Format("<TraceDirectory>{0}</TraceDirectory>", globalSettings.TraceLogFolder));
+            sb.AppendLine(string.Format("<TraceDirectory>{0}</TraceDirectory>", SecurityElement.Escape(globalSettings.TraceLogFolder)));
             sb.AppendLine(string.Format("<Trace>{0}</Trace>", globalSettings.TraceLog.ToString()));
             sb.AppendLine("</Pipeline>");
             sb.AppendLine("<Events>");
@@ -356,14 +360,14 @@ namespace ELVEZO.IntouchConnect.Core.Services
             //Profiles
             sb.AppendLine("<ProfileCount>1</ProfileCount>");
             sb.AppendLine("<Profile_1>");
-            sb.AppendLine(string.Format("<ReceivedDirectory>{0}</ReceivedDirectory>", profileSettings.ReceiveFolder));
-            sb.AppendLine(string.Format("<UnsentDirectory>{0}</UnsentDirectory>", profileSettings.UnsentFolder));
-            sb.AppendLine(string.Format("<SentDirectory>{0}</SentDirectory>", profileSettings.SentFolder));
-            sb.AppendLine(string.Format("<UnsentMask>{0}</UnsentMask>", profileSettings.SendFileMask));
-            sb.AppendLine(string.Format("<Name>{0}</Name>", profileSettings.Name));
-            sb.AppendLine(string.Format("<ServerAddress>{0}</ServerAddress>", profileSettings.APIVersionUrl));
+            sb.AppendLine(string.Format("<ReceivedDirectory>{0}</ReceivedDirectory>", SecurityElement.Escape(profileSettings.ReceiveFolder)));
+            sb.AppendLine(string.Format("<UnsentDirectory>{0}</UnsentDirectory>", SecurityElement.Escape(profileSettings.UnsentFolder)));
+            sb.AppendLine(string.Format("<SentDirectory>{0}</SentDirectory>", SecurityElement.Escape(profileSettings.SentFolder)));
+            sb.AppendLine(string.Format("<UnsentMask>{0}</UnsentMask>", SecurityElement.Escape(profileSettings.SendFileMask)));
+            sb.AppendLine(string.Format("<Name>{0}</Name>", SecurityElement.Escape(profileSettings.Name)));
+            sb.AppendLine(string.Format("<ServerAddress>{0}</ServerAddress>", SecurityElement.Escape(profileSettings.APIVersionUrl)));
             sb.AppendLine(string.Format("<FileNameSetting>{0}</FileNameSetting>", profileSettings.ReceiveFileType));
-            sb.AppendLine(string.Format("<FileNameString>{0}</FileNameString>", profileSettings.ReceiveFileNaming));
+            sb.AppendLine(string.Format("<FileNameString>{0}</FileNameString>", SecurityElement.Escape(profileSettings.ReceiveFileNaming)));
             sb.AppendLine(string.Format("<ITXSupport></ITXSupport>"));
             sb.AppendLine(string.Format("<Append>{0}</Append>", profileSettings.FailIfReceivedFileExists));
             sb.AppendLine(string.Format("<Default>{0}</Default>", profileSettings.IsDefault.ToString()));

@@ -115,7 +115,7 @@ namespace ELVEZO.IntouchConnect.Core.Services
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("");
             sb.AppendLine(string.Format("Timestamp      : {0}", DateTime.Now.ToString("dd/MM/yyy HH:mm:ss tt")));
-            sb.AppendLine(_profileSettings.ToStringForLog());
+            sb.AppendLine(_profileSettings?.ToStringForLog());
             sb.AppendLine(message);
             sb.AppendLine("");
             sb.AppendLine(string.Format("Stack Trace: {0}", ex.StackTrace));
@@ -165,8 +165,10 @@ namespace ELVEZO.IntouchConnect.Core.Services
             if (!File.Exists(filePath))
                 throw new Exception($"Pre/Post-Processor file path '{filePath}' is invalid. Could not find the file to be executed");
 
-            var process = Process.Start(filePath);
-            process.WaitForExit();
+            using (var process = Process.Start(filePath))
+            {
+                process.WaitForExit();
+            }
         }
 
         private string GetBaseURL(string apiUrl, IntouchAPIUrl apiSettings)

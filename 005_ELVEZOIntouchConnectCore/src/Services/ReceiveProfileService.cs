@@ -112,11 +112,6 @@ namespace ELVEZO.IntouchConnect.Core.Services
                 return;
             }
 
-            // Mark the message as read.
-            var successResponse = MessageRepository.MarkAsRead(authToken, messageId, GlobalSettings.RequestTimeout, GlobalSettings.RequestRetryCount);
-            if (successResponse == null || !successResponse.success)
-                throw new Exception($"Unable to mark message [{messageId}] as read.");
-
             // Write the downloaded file.
             using (var writeFile = new StreamWriter(Path.Combine(ProfileSettings.ReceiveFolder, fileName),
                !ProfileSettings.FailIfReceivedFileExists))
@@ -124,6 +119,11 @@ namespace ELVEZO.IntouchConnect.Core.Services
                 writeFile.Write(response.content);
                 writeFile.Close();
             }
+
+            // Mark the message as read once its file is written.
+            var successResponse = MessageRepository.MarkAsRead(authToken, messageId, GlobalSettings.RequestTimeout, GlobalSettings.RequestRetryCount);
+            if (successResponse == null || !successResponse.success)
+                throw new Exception($"Unable to mark message [{messageId}] as read.");
 
             Console.WriteLine(fileName);
         }

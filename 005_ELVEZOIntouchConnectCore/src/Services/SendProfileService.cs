@@ -28,6 +28,13 @@ namespace ELVEZO.IntouchConnect.Core.Services
 
                 ValidateProfile();
 
+                if (ProfileSettings.OutboundPreProcess)
+                {
+                    // The pre-process runs before the folder scan, so files it creates are sent
+                    // in this run.
+                    RunExternalConfiguration(ProfileSettings.OutboundPreProcessDirectory);
+                }
+
                 // Only a Custom send type uses the stored mask; any other type scans every file
                 // with "*.*".
                 string fileMask = ProfileSettings.SendFileType == SendFileType.Custom ? ProfileSettings.SendFileMask : "*.*";
@@ -46,13 +53,6 @@ namespace ELVEZO.IntouchConnect.Core.Services
                 // Authentication happens only after files are found, so an empty folder never
                 // contacts the server.
                 string authToken = Authenticate();
-
-                if (ProfileSettings.OutboundPreProcess)
-                {
-                    // The pre-process runs after the folder scan, so files it creates are not sent
-                    // in this run.
-                    RunExternalConfiguration(ProfileSettings.OutboundPreProcessDirectory);
-                }
 
                 Console.WriteLine();
                 Console.WriteLine("Sending files...");

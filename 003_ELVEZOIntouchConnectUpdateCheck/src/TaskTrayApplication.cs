@@ -37,8 +37,9 @@ namespace ELVEZO.IntouchConnect.UpdateCheck
             _notifyIcon.Text = "InTouch Connect Update";
             _notifyIcon.Visible = false;
             _notifyIcon.Icon = ELVEZO.IntouchConnect.UpdateCheck.Properties.Resources.logo;
-            _notifyIcon.Click += new EventHandler(notifyIcon_Click);
-            _notifyIcon.DoubleClick += new EventHandler(notifyIcon_Click);
+            // Only a left click asks; the right button opens the Exit menu, and a double click
+            // already raises one click.
+            _notifyIcon.MouseClick += (s, e) => { if (e.Button == MouseButtons.Left) notifyIcon_Click(s, e); };
             _notifyIcon.BalloonTipClicked += new EventHandler(notifyIcon_Click);
             _notifyIcon.ContextMenu = new ContextMenu(new MenuItem[] { menuItem });
 
@@ -67,21 +68,23 @@ namespace ELVEZO.IntouchConnect.UpdateCheck
                     var updateUrl = GetUpdateUrl();
                     if (!String.IsNullOrWhiteSpace(updateUrl))
                     {
-                        var saveFileDialog = new SaveFileDialog();
-                        // Suggests a name like InTouchConnect-Setup-2.1.0.exe, built from the
-                        // latest published version string.
-                        saveFileDialog.FileName = String.Format(ITC_APP_SETUP_NAME, _autoUpdateService.GetLatestVersion(updateUrl));
-                        result = saveFileDialog.ShowDialog();
-                        if (result == DialogResult.OK)
+                        using (var saveFileDialog = new SaveFileDialog())
                         {
-                            _autoUpdateService.DownloadLatestVersion(updateUrl, saveFileDialog.FileName);
-                            // Success is judged only by the file existing afterwards; the app
-                            // exits once the installer is saved.
-                            if (File.Exists(saveFileDialog.FileName))
+                            // Suggests a name like InTouchConnect-Setup-2.1.0.exe, built from the
+                            // latest published version string.
+                            saveFileDialog.FileName = String.Format(ITC_APP_SETUP_NAME, _autoUpdateService.GetLatestVersion(updateUrl));
+                            result = saveFileDialog.ShowDialog();
+                            if (result == DialogResult.OK)
                             {
-                                isDownloaded = true;
-                                _notifyIcon.Visible = false;
-                                Application.Exit();
+                                _autoUpdateService.DownloadLatestVersion(updateUrl, saveFileDialog.FileName);
+                                // Success is judged only by the file existing afterwards; the app
+                                // exits once the installer is saved.
+                                if (File.Exists(saveFileDialog.FileName))
+                                {
+                                    isDownloaded = true;
+                                    _notifyIcon.Visible = false;
+                                    Application.Exit();
+                                }
                             }
                         }
                     }

@@ -31,10 +31,7 @@ namespace ELVEZO.IntouchConnect.Tests
 
         public ServerJobsTests()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int port = FreePort();
 
             File.WriteAllText(Path.Combine(_root, "setup.exe"), "setup bytes");
             _server = new StubServer(port, Path.Combine(_root, "server"), new Dictionary<string, string> { { "demo", "secret" } }, "9.1.0", Path.Combine(_root, "setup.exe"));
@@ -65,6 +62,15 @@ namespace ELVEZO.IntouchConnect.Tests
         public void Dispose()
         {
             _server.Dispose();
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         private string Folder(string name)
@@ -216,10 +222,7 @@ namespace ELVEZO.IntouchConnect.Tests
         /// </summary>
         private static string ServerAnswering(params object[] statusAndBody)
         {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string url = string.Format("http://127.0.0.1:{0}/", ((IPEndPoint)free.LocalEndpoint).Port);
-            free.Stop();
+            string url = string.Format("http://127.0.0.1:{0}/", FreePort());
             var listener = new HttpListener();
             listener.Prefixes.Add(url);
             listener.Start();

@@ -29,9 +29,7 @@ namespace ELVEZO.IntouchConnect.Core
 
             var builder = new ContainerBuilder();
             builder.Register(c => new AppConfigService(itxAPIConfigFilePath, appConfigFilePath)).As<IConfigService>();
-            IConfigService configService = builder.Build().Resolve<IConfigService>();
-
-            return configService;
+            return builder.Build().Resolve<IConfigService>();
         }
 
         public static ILogger GetLoggerService(IConfigService configService)
@@ -43,9 +41,7 @@ namespace ELVEZO.IntouchConnect.Core
             else if (configService.GetLogDestination() == ELVEZO.IntouchConnect.Core.LogDestination.XmlFile)
                 builder.Register(c => new FileLogger(configService)).As<ILogger>();
 
-            var container = builder.Build();
-
-            return container.Resolve<ILogger>();
+            return builder.Build().Resolve<ILogger>();
         }
 
         public static IContainer Configure(IConfigService configService, Logger loggerService)

@@ -136,7 +136,7 @@ namespace ELVEZO.IntouchConnect.Core.Loggers
             if (_configService == null) throw new ArgumentNullException("configService");
 
             if (_configService.GetLogDestination() != LogDestination.WindowsEventLog)
-                throw new Exception(string.Format("Invalid log destination."));
+                throw new Exception("Invalid log destination.");
 
             if (string.IsNullOrWhiteSpace(message)) throw new ArgumentNullException("message");
 
@@ -161,9 +161,9 @@ namespace ELVEZO.IntouchConnect.Core.Loggers
 
         private string GetEventQuery(EventType eventType)
         {
-            if (eventType == EventType.Error) return string.Format(_providerQuery, 2, _eventSource);
-            if (eventType == EventType.Warning) return string.Format(_providerQuery, 3, _eventSource);
-            if (eventType == EventType.Information) return string.Format(_providerQuery, 4, _eventSource);
+            if (eventType == EventType.Error) return string.Format(_providerQuery, (int)LogLevel.Errors, _eventSource);
+            if (eventType == EventType.Warning) return string.Format(_providerQuery, (int)LogLevel.Warnings, _eventSource);
+            if (eventType == EventType.Information) return string.Format(_providerQuery, (int)LogLevel.Information, _eventSource);
             if (eventType == EventType.All) return string.Format("*[System/Provider/@Name=\"{0}\"]", _eventSource);
 
             // Unknown has been rejected before this point, so a null result is never reached from

@@ -101,7 +101,7 @@ namespace ELVEZO.IntouchConnect.Core.Loggers
             if (_configService == null) throw new ArgumentNullException("configService");
 
             if (_configService.GetLogDestination() != LogDestination.XmlFile)
-                throw new Exception(string.Format("Invalid log destination."));
+                throw new Exception("Invalid log destination.");
 
             if (string.IsNullOrWhiteSpace(message)) throw new ArgumentNullException("message");
 
@@ -156,12 +156,12 @@ namespace ELVEZO.IntouchConnect.Core.Loggers
             {
                 // If the file write fails, the error goes to the Windows Application log under
                 // code 5004 (Application) and is then rethrown to the caller.
-                string message1 = string.Format("{0}. More Info: {1}", "Unable to write log into XML file", ex.Message);
+                string errorMessage = string.Format("{0}. More Info: {1}", "Unable to write log into XML file", ex.Message);
                 // Creating an event source normally requires administrative rights.
                 if (!EventLog.SourceExists("InTouchConnect"))
                     EventLog.CreateEventSource("InTouchConnect", "Application");
 
-                EventLog.WriteEntry("InTouchConnect", message1, EventLogEntryType.Error, 5004);
+                EventLog.WriteEntry("InTouchConnect", errorMessage, EventLogEntryType.Error, (int)EventCode.Application);
                 throw ex;
             }
         }

@@ -368,7 +368,7 @@ namespace ELVEZO.IntouchConnect.Core.Services
             sb.AppendLine(string.Format("<ServerAddress>{0}</ServerAddress>", SecurityElement.Escape(profileSettings.APIVersionUrl)));
             sb.AppendLine(string.Format("<FileNameSetting>{0}</FileNameSetting>", profileSettings.ReceiveFileType));
             sb.AppendLine(string.Format("<FileNameString>{0}</FileNameString>", SecurityElement.Escape(profileSettings.ReceiveFileNaming)));
-            sb.AppendLine(string.Format("<ITXSupport></ITXSupport>"));
+            sb.AppendLine("<ITXSupport></ITXSupport>");
             sb.AppendLine(string.Format("<Append>{0}</Append>", profileSettings.FailIfReceivedFileExists));
             sb.AppendLine(string.Format("<Default>{0}</Default>", profileSettings.IsDefault.ToString()));
             sb.AppendLine("</Profile_1>");
@@ -379,7 +379,7 @@ namespace ELVEZO.IntouchConnect.Core.Services
             sb.AppendLine("</Diagnostics>");
 
             // ASCII encoding turns any non-ASCII character in paths or names into '?'.
-            return Encoding.ASCII.GetBytes(sb.ToString().ToArray());
+            return Encoding.ASCII.GetBytes(sb.ToString());
         }
 
         public bool IsAutoUpdateCheckEnabled()
@@ -408,7 +408,7 @@ namespace ELVEZO.IntouchConnect.Core.Services
             {
                 // Exactly the profiles with the given name become default, all others are cleared.
                 // An unknown name leaves no default.
-                profile.IsDefault = (profile.Name == name) ? true : false;
+                profile.IsDefault = profile.Name == name;
             }
 
             UpdateAppSetting();

@@ -42,18 +42,18 @@ namespace ELVEZO.IntouchConnect.Core.Services
             }
             catch (Exception ex)
             {
-                string warningMessage = "No Error";
+                string errorMessage;
                 if (ex.InnerException != null)
-                    warningMessage = ex.InnerException.Message;
+                    errorMessage = ex.InnerException.Message;
                 else
-                    warningMessage = ex.Message;
+                    errorMessage = ex.Message;
 
-                warningMessage = $"Failed diagnostics check for {Name}. Reason: {warningMessage}";
+                errorMessage = $"Failed diagnostics check for {Name}. Reason: {errorMessage}";
 
-                LogError(warningMessage, EventCode.Communication, ex);
-                Logger.LogTrace(warningMessage);
+                LogError(errorMessage, EventCode.Communication, ex);
+                Logger.LogTrace(errorMessage);
 
-                Console.WriteLine(warningMessage);
+                Console.WriteLine(errorMessage);
             }
 
             return result;

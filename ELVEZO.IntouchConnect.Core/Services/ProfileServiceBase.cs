@@ -57,8 +57,8 @@ namespace ELVEZO.IntouchConnect.Core.Services
                 webProxy = new WebProxy(_globalSettings.CustomProxyAddress, _globalSettings.CustomProxyPort);
 
                 webProxy.Credentials = (string.IsNullOrWhiteSpace(_globalSettings.CustomProxyDomain))
-                    ? (ICredentials)new NetworkCredential(_globalSettings.CustomProxyUsername, _globalSettings.CustomProxyPassword)
-                    : (ICredentials)new NetworkCredential(_globalSettings.CustomProxyUsername, _globalSettings.CustomProxyPassword, _globalSettings.CustomProxyDomain);
+                    ? new NetworkCredential(_globalSettings.CustomProxyUsername, _globalSettings.CustomProxyPassword)
+                    : new NetworkCredential(_globalSettings.CustomProxyUsername, _globalSettings.CustomProxyPassword, _globalSettings.CustomProxyDomain);
 
                 //Check connection
                 try
@@ -79,7 +79,7 @@ namespace ELVEZO.IntouchConnect.Core.Services
             IntouchAPI.Client.ApiHelper.Initialize(
                 GetBaseURL(_profileSettings.APIVersionUrl, _apiSettings),
                 _profileSettings.APIVersionUrl,
-                (IWebProxy)webProxy);
+                webProxy);
 
             _logger.LogInfo($"Authenticating user ({_profileSettings.Username}, {_version})", EventCode.Communication);
 

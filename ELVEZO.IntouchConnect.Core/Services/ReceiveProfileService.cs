@@ -56,10 +56,10 @@ namespace ELVEZO.IntouchConnect.Core.Services
             }
             catch (Exception ex)
             {
-                string warningMessage = string.Format("Failed receiving files. Reason: {0}", ex.Message);
-                LogError(warningMessage, EventCode.Inbound, ex);
+                string errorMessage = string.Format("Failed receiving files. Reason: {0}", ex.Message);
+                LogError(errorMessage, EventCode.Inbound, ex);
 
-                Console.WriteLine(warningMessage);
+                Console.WriteLine(errorMessage);
             }
         }
 
@@ -97,8 +97,8 @@ namespace ELVEZO.IntouchConnect.Core.Services
             {
                 fileName = response.fileName;
                 var invalidChars = Path.GetInvalidFileNameChars();
-                var isBadFileName = fileName.IndexOfAny(invalidChars);
-                if (isBadFileName >= 0)
+                var invalidCharIndex = fileName.IndexOfAny(invalidChars);
+                if (invalidCharIndex >= 0)
                     throw new Exception($"Downloading failed for message [{messageId}], invalid character on filename exist.");
             }
 
@@ -149,10 +149,10 @@ namespace ELVEZO.IntouchConnect.Core.Services
             fileName = fileName.Replace("%h", currDateTime.ToString("HH"));  //h    	2 digit hours (Military time)
             if (fileName.Contains("%u"))
             {
-                int idx = GlobalSettings.CustomFileNo + 1;
-                string niceFormat = idx.ToString().PadLeft(8, '0');
-                fileName = fileName.Replace("%u", niceFormat);   //u     	8 digit unique file number (ex. 00000001, 00000003)
-                ConfigService.UpdateCustomFileNo(idx);
+                int customFileNo = GlobalSettings.CustomFileNo + 1;
+                string paddedFileNo = customFileNo.ToString().PadLeft(8, '0');
+                fileName = fileName.Replace("%u", paddedFileNo);   //u     	8 digit unique file number (ex. 00000001, 00000003)
+                ConfigService.UpdateCustomFileNo(customFileNo);
             }
 
             return fileName;

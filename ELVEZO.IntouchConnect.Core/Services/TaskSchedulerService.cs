@@ -31,11 +31,11 @@ namespace ELVEZO.IntouchConnect.Core.Services
             if (scheduleTask.DaysInterval <= 0) //only recurring task is supported now.
                 throw new ArgumentNullException("task.DaysInterval", "Schedule task day interval has to be at least 1.");
 
-            using (var task = new Microsoft.Win32.TaskScheduler.TaskService())
+            using (var taskService = new Microsoft.Win32.TaskScheduler.TaskService())
             {
                 if (FindByName(scheduleTask.Name) == null)
                 {
-                    TaskDefinition taskDefinition = task.NewTask();
+                    TaskDefinition taskDefinition = taskService.NewTask();
                     taskDefinition.Principal.RunLevel = TaskRunLevel.Highest;
                     taskDefinition.RegistrationInfo.Description = scheduleTask.Description;
                     taskDefinition.RegistrationInfo.Author = scheduleTask.Creator;
@@ -46,7 +46,7 @@ namespace ELVEZO.IntouchConnect.Core.Services
                         StartBoundary = scheduleTask.StartTimestamp.Value
                     });
                     taskDefinition.Actions.Add(new ExecAction(scheduleTask.Action, null, null));
-                    task.RootFolder.RegisterTaskDefinition(scheduleTask.Name, taskDefinition);
+                    taskService.RootFolder.RegisterTaskDefinition(scheduleTask.Name, taskDefinition);
                 }
             }
         }
@@ -56,9 +56,9 @@ namespace ELVEZO.IntouchConnect.Core.Services
             if (String.IsNullOrWhiteSpace(name))
                 throw new ArgumentNullException("name", "Invalid task name.");
 
-            using (var task = new Microsoft.Win32.TaskScheduler.TaskService())
+            using (var taskService = new Microsoft.Win32.TaskScheduler.TaskService())
             {
-                Microsoft.Win32.TaskScheduler.Task t = task.FindTask(name, true);
+                Microsoft.Win32.TaskScheduler.Task t = taskService.FindTask(name, true);
                 if (t != null)
                 {
                     return new ScheduleTask()
@@ -78,12 +78,12 @@ namespace ELVEZO.IntouchConnect.Core.Services
         public List<ScheduleTask> FindAll()
         {
             List<ScheduleTask> list = null;
-            using (var task = new Microsoft.Win32.TaskScheduler.TaskService())
+            using (var taskService = new Microsoft.Win32.TaskScheduler.TaskService())
             {
-                if (task.AllTasks != null)
+                if (taskService.AllTasks != null)
                 {
                     list = new List<ScheduleTask>();
-                    foreach (var t in task.GetFolder("\\").GetTasks())
+                    foreach (var t in taskService.GetFolder("\\").GetTasks())
                     {
                         list.Add(new ScheduleTask()
                         {
@@ -109,9 +109,9 @@ namespace ELVEZO.IntouchConnect.Core.Services
             if (String.IsNullOrWhiteSpace(name))
                 throw new ArgumentNullException("name", "Invalid task name.");
 
-            using (var task = new Microsoft.Win32.TaskScheduler.TaskService())
+            using (var taskService = new Microsoft.Win32.TaskScheduler.TaskService())
             {
-                Microsoft.Win32.TaskScheduler.Task t = task.FindTask(name, true);
+                Microsoft.Win32.TaskScheduler.Task t = taskService.FindTask(name, true);
                 if (t != null)
                 {
                     t.Run();
@@ -127,12 +127,12 @@ namespace ELVEZO.IntouchConnect.Core.Services
             if (String.IsNullOrWhiteSpace(name))
                 throw new ArgumentNullException("name", "Invalid task name.");
 
-            using (var task = new Microsoft.Win32.TaskScheduler.TaskService())
+            using (var taskService = new Microsoft.Win32.TaskScheduler.TaskService())
             {
-                Microsoft.Win32.TaskScheduler.Task t = task.FindTask(name, true);
+                Microsoft.Win32.TaskScheduler.Task t = taskService.FindTask(name, true);
                 if (t != null)
                 {
-                    TaskFolder folder = task.GetFolder(t.Folder.Path);
+                    TaskFolder folder = taskService.GetFolder(t.Folder.Path);
                     if (folder != null)
                     {
                         folder.DeleteTask(name, true);

@@ -48,9 +48,7 @@ namespace ELVEZO.IntouchAPI.Client.Repositories
                 }
             }
 
-            var ret = JsonConvert.DeserializeObject<AuthenticateResponse>(response.Content);
-
-            return ret;
+            return JsonConvert.DeserializeObject<AuthenticateResponse>(response.Content);
         }
     }
 }

@@ -46,9 +46,7 @@ namespace ELVEZO.IntouchAPI.Client.Repositories
                 }
             }
 
-            var ret = JsonConvert.DeserializeObject<MessagesResponse>(response.Content);
-
-            return ret;
+            return JsonConvert.DeserializeObject<MessagesResponse>(response.Content);
         }
 
         /// <summary>
@@ -83,9 +81,7 @@ namespace ELVEZO.IntouchAPI.Client.Repositories
                 }
             }
 
-            var ret = JsonConvert.DeserializeObject<MessageIDResponse>(response.Content);
-
-            return ret;
+            return JsonConvert.DeserializeObject<MessageIDResponse>(response.Content);
         }
 
         /// <summary>
@@ -120,9 +116,7 @@ namespace ELVEZO.IntouchAPI.Client.Repositories
                 }
             }
 
-            var ret = JsonConvert.DeserializeObject<UnreadMessageCountResponse>(response.Content);
-
-            return ret;
+            return JsonConvert.DeserializeObject<UnreadMessageCountResponse>(response.Content);
         }
 
         /// <summary>
@@ -157,9 +151,7 @@ namespace ELVEZO.IntouchAPI.Client.Repositories
                 }
             }
 
-            var ret = JsonConvert.DeserializeObject<MessageContentResponse>(response.Content);
-
-            return ret;
+            return JsonConvert.DeserializeObject<MessageContentResponse>(response.Content);
         }
 
         /// <summary>
@@ -204,8 +196,7 @@ namespace ELVEZO.IntouchAPI.Client.Repositories
                     }
                 }
 
-                var ret = JsonConvert.DeserializeObject<SuccessResponse>(response.Content);
-                return ret;
+                return JsonConvert.DeserializeObject<SuccessResponse>(response.Content);
             }
 
             return null;
@@ -268,8 +259,7 @@ namespace ELVEZO.IntouchAPI.Client.Repositories
                 }
                 else
                 {
-                    var ret = JsonConvert.DeserializeObject<MessageIDResponse>(response.Content);
-                    return ret;
+                    return JsonConvert.DeserializeObject<MessageIDResponse>(response.Content);
                 }
             }
 

@@ -30,9 +30,7 @@ namespace ELVEZO.IntouchAPI.Client.Repositories
             request.OnBeforeDeserialization = resp => { resp.ContentType = "application/json"; };
 
             var response = ApiHelper.GetRestClient().Execute(request);
-            var ret = JsonConvert.DeserializeObject<DocumentTypesResponses>(response.Content);
-
-            return ret;
+            return JsonConvert.DeserializeObject<DocumentTypesResponses>(response.Content);
         }
     }
 }

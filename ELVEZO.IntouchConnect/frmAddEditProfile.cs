@@ -155,7 +155,7 @@ namespace ELVEZO.IntouchConnect
 				// The naming text is stored whatever receive mode is chosen, for the same reason
 				// as the file mask.
 				_profile.ReceiveFileNaming = txtFileNaming.Text;
-				_profile.FailIfReceivedFileExists = rbtnFailTransfer.Checked ? true : false;
+				_profile.FailIfReceivedFileExists = rbtnFailTransfer.Checked;
 
 				if (_isAddNew)
 				{
@@ -289,15 +289,15 @@ namespace ELVEZO.IntouchConnect
 		/// </summary>
 		private void SetFolder(TextBox targetTextBox)
 		{
-			using (FolderBrowserDialog frm = new FolderBrowserDialog())
+			using (FolderBrowserDialog folderBrowser = new FolderBrowserDialog())
 			{
-				frm.ShowNewFolderButton = false;
-				frm.Description = "Specify the target directory";
-				frm.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+				folderBrowser.ShowNewFolderButton = false;
+				folderBrowser.Description = "Specify the target directory";
+				folderBrowser.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 
-				if (frm.ShowDialog() == DialogResult.OK)
+				if (folderBrowser.ShowDialog() == DialogResult.OK)
 				{
-					targetTextBox.Text = frm.SelectedPath;
+					targetTextBox.Text = folderBrowser.SelectedPath;
 				}
 			}
 		}
@@ -309,7 +309,7 @@ namespace ELVEZO.IntouchConnect
 				// The list is cleared first so calling SetProfile again does not duplicate the
 				// URLs.
 				cmbAPIVersions.Items.Clear();
-				var getIntouchAPI = _configService.GetIntouchAPIUrl();
+				var intouchAPIUrl = _configService.GetIntouchAPIUrl();
 
 				txtName.Text = _profile.Name;
 				txtUsername.Text = _profile.Username;
@@ -318,7 +318,7 @@ namespace ELVEZO.IntouchConnect
 				// Items.Add returns the new item's index, and that index is selected when it
 				// equals the stored URL. If no URL matches, SelectedIndex stays -1 after Clear,
 				// and saving is refused until one is chosen.
-				foreach (var url in getIntouchAPI.APIUrls)
+				foreach (var url in intouchAPIUrl.APIUrls)
 				{
 					int index = cmbAPIVersions.Items.Add(url);
 					if (_profile.APIVersionUrl == url)
@@ -362,11 +362,10 @@ namespace ELVEZO.IntouchConnect
 		/// </summary>
 		private void SelectSidebarOption(Button selectedButton)
 		{
-			var getSidebarNavButtons = panelSidebarNavContainer.Controls.OfType<Button>();
-			foreach (Button object_button in getSidebarNavButtons)
+			foreach (Button option in panelSidebarNavContainer.Controls.OfType<Button>())
 			{
-				object_button.ForeColor = Color.FromArgb(0, 170, 229);
-				object_button.BackColor = Color.White;
+				option.ForeColor = Color.FromArgb(0, 170, 229);
+				option.BackColor = Color.White;
 			}
 			selectedButton.ForeColor = Color.FromArgb(0, 121, 165);
 			selectedButton.BackColor = Color.FromArgb(217, 242, 251);

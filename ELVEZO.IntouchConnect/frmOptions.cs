@@ -311,7 +311,7 @@ namespace ELVEZO.IntouchConnect
                 this._globalSettings.LastCheckDate = checkDate;
                 // Its result is ignored, because failures already show their own message.
                 this.SaveSettings();
-                this._loggerService.LogInfo(string.Format("InTouch Connect latest version check done."), EventCode.Application);
+                this._loggerService.LogInfo("InTouch Connect latest version check done.", EventCode.Application);
             }
             catch (Exception ex)
             {
@@ -712,7 +712,7 @@ namespace ELVEZO.IntouchConnect
                 return Proxy.Custom;
             }
 
-            // None is returned only when no proxy radio button is checked.
+            // Unknown is returned only when no proxy radio button is checked.
             return Proxy.Unknown;
         }
 
@@ -767,12 +767,12 @@ namespace ELVEZO.IntouchConnect
         /// <param name="e">Contains any additional event information.</param>
         private void txtCustomProxyPort_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 8 is backspace. Every other non-digit key is swallowed, so no sign, space
-            // or separator can be typed into the port box.
+            // Every non-digit key but backspace is swallowed, so no sign, space or separator can be
+            // typed into the port box.
             char keyPressed = e.KeyChar;
 
             // Allow control codes, like backspace and allow digits
-            if (!(char.IsDigit(keyPressed) || keyPressed == (char)8))
+            if (!(char.IsDigit(keyPressed) || keyPressed == (char)Keys.Back))
             {
                 // Mark the keyPress event as handled, so no character will show in text box
                 e.Handled = true;

@@ -72,7 +72,7 @@ namespace ELVEZO.IntouchConnect.Automate
                 IProfileService profileService;
                 // Stays false when Send is not allowed, so the Receive step then prints the
                 // profile details itself.
-                var isSendCompleted = false;
+                var isProfilePrinted = false;
 
                 // Perform "Send" if allowed.
                 if (arguments.IsSendAllowed)
@@ -88,7 +88,7 @@ namespace ELVEZO.IntouchConnect.Automate
                     // This flag only records that the profile details were printed, so it is set
                     // before Process runs; Receive uses it to avoid printing the same details
                     // twice.
-                    isSendCompleted = true;
+                    isProfilePrinted = true;
                     // If sending throws, control jumps to the catch block, so Receive is skipped
                     // for this run even when it is allowed.
                     profileService.Process();
@@ -111,7 +111,7 @@ namespace ELVEZO.IntouchConnect.Automate
                     profileService = new ReceiveProfileService(configService, log, profile.Name, versionText);
 
                     // Check if "Send" process has printed details.
-                    if (!isSendCompleted)
+                    if (!isProfilePrinted)
                     {
                         profileService.PrintProfileDetails();
                     }

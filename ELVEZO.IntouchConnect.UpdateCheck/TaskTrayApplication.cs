@@ -126,14 +126,14 @@ namespace ELVEZO.IntouchConnect.UpdateCheck
             var currentVersion = new System.Version(FileVersionInfo.GetVersionInfo(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), ITC_APP)).ProductVersion);
             // A null or unparsable latest version throws here, which Main reports as a startup
             // failure.
-            var updatedVersion = new System.Version(_autoUpdateService.GetLatestVersion(GetUpdateUrl()));
+            var latestVersion = new System.Version(_autoUpdateService.GetLatestVersion(GetUpdateUrl()));
             // System.Version compares component by component, so 1.10.0 counts as newer than
             // 1.9.0.
-            if (updatedVersion > currentVersion)
+            if (latestVersion > currentVersion)
             {
                 _notifyIcon.Visible = true;
                 _notifyIcon.BalloonTipIcon = ToolTipIcon.Info;
-                _notifyIcon.BalloonTipText = String.Format("New version {0} available.", updatedVersion);
+                _notifyIcon.BalloonTipText = String.Format("New version {0} available.", latestVersion);
                 _notifyIcon.BalloonTipTitle = "InTouch Connect";
                 // The timeout is in milliseconds; the icon stays visible after the balloon so a
                 // later click can still start the upgrade.
